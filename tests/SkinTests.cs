@@ -15,7 +15,7 @@ namespace WPF_CustomeControlChangeSkin_Sample.Tests
     {
         // The tests run from tests/bin/<Configuration>/net10.0/; the application's output holds DataPager.dll too.
         internal static readonly string Root = AppContext.BaseDirectory + "../../../../";
-        static readonly string Output = Root + "001_WPFCustomeControlChangeSkinSampl/src/bin/" + new DirectoryInfo(AppContext.BaseDirectory).Parent.Name + "/net10.0-windows/";
+        static readonly string Output = Root + "WPF_CustomeControlChangeSkin_Sample/bin/" + new DirectoryInfo(AppContext.BaseDirectory).Parent.Name + "/net10.0-windows/";
 
         internal static string[] Baml(string assembly)
         {
@@ -43,7 +43,7 @@ namespace WPF_CustomeControlChangeSkin_Sample.Tests
         {
             Assert.Contains("ThemeInfoAttribute", File.ReadAllText(Output + "WPF_CustomeControlChangeSkin_Sample.dll", Encoding.Latin1));
             Assert.Contains("themes/generic.baml", Baml("WPF_CustomeControlChangeSkin_Sample"));
-            Assert.True(HasStyle("001_WPFCustomeControlChangeSkinSampl/src/Themes/Generic.xaml", null, "{x:Type local:CustomControl1}"));
+            Assert.True(HasStyle("WPF_CustomeControlChangeSkin_Sample/Themes/Generic.xaml", null, "{x:Type local:CustomControl1}"));
         }
     }
 
@@ -60,7 +60,7 @@ namespace WPF_CustomeControlChangeSkin_Sample.Tests
         {
             foreach (string key in new[] { "Black", "Red" })
             {
-                Assert.True(ApplicationTests.HasStyle("002_DataPager/src/Themes/Generic.xaml", key, "{x:Type local:DataPager}"));
+                Assert.True(ApplicationTests.HasStyle("DataPager/Themes/Generic.xaml", key, "{x:Type local:DataPager}"));
             }
         }
     }
