@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 namespace WPF_CustomeControlChangeSkin_Sample
 {
-    public class CustomControl1 : System.Windows.Controls.Control
+    public class CustomControl1 : Control
     {
         static CustomControl1()
         {
